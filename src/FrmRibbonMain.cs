@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Data.OleDb;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors;
 
 
@@ -465,7 +464,7 @@ namespace miriTia
             Application.Exit();
         }
 
-        private void LoadChidForm(Form Childfrm, Form Parentfrm)
+        internal static void LoadChidForm(Form Childfrm, Form Parentfrm)
         {
             int Frmcnt = 0;
             Form[] childCollection = Parentfrm.MdiChildren;

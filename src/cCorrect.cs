@@ -2,7 +2,6 @@ using DevExpress.Utils;
 using System;
 using System.Data;
 using System.Data.OleDb;
-using System.Data.SqlServerCe;
 using System.Windows.Forms;
 
 namespace miriTia

@@ -1,0 +1,24 @@
+namespace miriTia
+{
+    public class FrmGoodsList : DevExpress.XtraEditors.XtraForm {}
+    public class FrmList : DevExpress.XtraEditors.XtraForm {}
+    public class FrmGoodsLabelPrn : DevExpress.XtraEditors.XtraForm {}
+    public class FrmPosSale : DevExpress.XtraEditors.XtraForm {}
+    public class FrmPtrList : DevExpress.XtraEditors.XtraForm {}
+    public class FrmCusList : DevExpress.XtraEditors.XtraForm {}
+    public class FrmFromSupp : DevExpress.XtraEditors.XtraForm {}
+    public class FrmToSupp : DevExpress.XtraEditors.XtraForm {}
+    public class FrmBalImport : DevExpress.XtraEditors.XtraForm {}
+    public class FrmBalExport : DevExpress.XtraEditors.XtraForm {}
+    public class FrmMercQuickView : DevExpress.XtraEditors.XtraForm {}
+    public class FrmStrList : DevExpress.XtraEditors.XtraForm {}
+    public class FrmStockInfo : DevExpress.XtraEditors.XtraForm {}
+    public class FrmSystemValue : DevExpress.XtraEditors.XtraForm {}
+    public class FrmBuyerInfo : DevExpress.XtraEditors.XtraForm {}
+    public class FrmChangePass : DevExpress.XtraEditors.XtraForm {}
+    public class FrmWizard : DevExpress.XtraEditors.XtraForm {}
+    public class saledetail_grp : DevExpress.XtraReports.UI.XtraReport {}
+    public class stk_history : DevExpress.XtraReports.UI.XtraReport {}
+    public class mercinstock_grp : DevExpress.XtraReports.UI.XtraReport {}
+    public class impbycs : DevExpress.XtraReports.UI.XtraReport {}
+}
