@@ -114,7 +114,7 @@ namespace DevExpress.XtraBars
             Button button = new Button { Text = item.Caption, AutoSize = true, Name = item.Name };
             if (item is BarButtonItem && ((BarButtonItem)item).RibbonStyle == Ribbon.RibbonItemStyles.Large)
             {
-                button.MinimumSize = new Size(0, 60);
+                button.MinimumSize = new Size(0, 50);
             }
             BarSubItem sub = item as BarSubItem;
             if (sub == null)
