@@ -2,13 +2,6 @@ namespace miriTia
 {
     public class FrmGoodsLabelPrn : DevExpress.XtraEditors.XtraForm {}
     public class FrmPosSale : DevExpress.XtraEditors.XtraForm {}
-    public class FrmPtrList : DevExpress.XtraEditors.XtraForm {}
-    public class FrmFromSupp : DevExpress.XtraEditors.XtraForm {}
-    public class FrmToSupp : DevExpress.XtraEditors.XtraForm {}
-    public class FrmBalImport : DevExpress.XtraEditors.XtraForm {}
-    public class FrmBalExport : DevExpress.XtraEditors.XtraForm {}
-    public class FrmStrList : DevExpress.XtraEditors.XtraForm {}
-    public class FrmStockInfo : DevExpress.XtraEditors.XtraForm {}
     public class FrmSystemValue : DevExpress.XtraEditors.XtraForm {}
     public class FrmBuyerInfo : DevExpress.XtraEditors.XtraForm {}
     public class FrmChangePass : DevExpress.XtraEditors.XtraForm {}

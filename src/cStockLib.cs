@@ -29,6 +29,13 @@ namespace miriTia
             return string.Join(",", ids);
         }
 
+        // One posted voucher line, dated today.
+        public static void add_transaction(string trans_num, string trans_code, string goods_id, string exp_id, string imp_id, double qty, double amount, double discount, double disc_pc, double surplus)
+        {
+            cSystemLib.sQlExec("INSERT INTO tblTransaction (trans_num, goods_id, trans_code, tran_date, tran_time, exp_id, imp_id, qty, amount, discount, disc_pc, surplus, status) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 1)",
+                trans_num, goods_id, trans_code, DateTime.Today, DateTime.Now.ToString("HH:mm:ss"), exp_id, imp_id, qty, amount, discount, disc_pc, surplus);
+        }
+
         // A new voucher number for the posting forms.
         public static string new_trans_num()
         {

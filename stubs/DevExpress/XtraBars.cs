@@ -190,7 +190,7 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonPage : TabPage
     {
-        private readonly FlowLayoutPanel groups = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
+        private readonly FlowLayoutPanel groups = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
 
         public RibbonPage()
         {
@@ -204,7 +204,14 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RibbonPageGroup()
         {
-            FlowLayoutPanel items = new FlowLayoutPanel { Location = new Point(3, 16), AutoSize = true, WrapContents = false };
+            // Buttons stack in columns, as on a ribbon; the group is as wide as its columns.
+            FlowLayoutPanel items = new FlowLayoutPanel { Location = new Point(3, 14), Size = new Size(100, 86), FlowDirection = FlowDirection.TopDown };
+            items.Layout += delegate
+            {
+                int right = 0;
+                foreach (Control item in items.Controls) right = Math.Max(right, item.Right + item.Margin.Right);
+                if (right > 0 && items.Width != right) items.Width = right;
+            };
             Controls.Add(items);
             AutoSize = true;
             ItemLinks = new BarItemLinkCollection(items.Controls);
