@@ -1,7 +1,6 @@
 namespace miriTia
 {
     public class FrmGoodsLabelPrn : DevExpress.XtraEditors.XtraForm {}
-    public class FrmPosSale : DevExpress.XtraEditors.XtraForm {}
     public class FrmSystemValue : DevExpress.XtraEditors.XtraForm {}
     public class FrmBuyerInfo : DevExpress.XtraEditors.XtraForm {}
     public class FrmChangePass : DevExpress.XtraEditors.XtraForm {}
