@@ -80,12 +80,7 @@ namespace miriTia.Tests
             cStockLib.add_transaction("S1", "00", "G1", "01", "", 2, 300000, 30000, 10, 70000);
             cStockLib.add_transaction("T1", "13", "G1", "NCC1", "01", 5, 500, 0, 0, 0);
             cSystemLib.sQlExec("INSERT INTO tblTransaction (trans_num, goods_id, trans_code, tran_date, qty) VALUES ('S0', 'G1', '00', ?, 1)", DateTime.Today.AddDays(-1));
-            using (Ui.Answer(form =>
-            {
-                Ui.Find<DateTimePicker>(form, "dtpFrom").Value = DateTime.Today;
-                Ui.Click(form, "btnOK");
-                return true;
-            }))
+            using (Ui.Dates(DateTime.Today, DateTime.Today))
             {
                 Ui.Ribbon(main, "iSaleList");
             }

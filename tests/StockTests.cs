@@ -101,12 +101,7 @@ namespace miriTia.Tests
             cStockLib.add_transaction("T2", "00", "G1", "01", "", 1, 150, 0, 0, 50);
             cSystemLib.sQlExec("INSERT INTO tblTransaction (trans_num, goods_id, trans_code, tran_date, qty) VALUES ('T3', 'G1', '13', ?, 1), ('T4', 'G1', '13', ?, 1)",
                 DateTime.Today.AddDays(-40), DateTime.Today.AddDays(1));
-            using (Ui.Answer(form =>
-            {
-                Ui.Find<DateTimePicker>(form, "dtpFrom").Value = DateTime.Today.AddDays(-1);
-                Ui.Click(form, "btnOK");
-                return true;
-            }))
+            using (Ui.Dates(DateTime.Today.AddDays(-1), DateTime.Today))
             {
                 Ui.Ribbon(main, "iStrList");
             }

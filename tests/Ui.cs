@@ -71,26 +71,52 @@ namespace miriTia.Tests
             Find<Button>(parent, name).PerformClick();
         }
 
-        // Every modal window that opens is recorded by its type and closed, unless answer handles it.
-        public static System.Windows.Forms.Timer Answer(Func<Form, bool> answer = null)
+        // Every modal window that opens is recorded by its type and closed, unless answer handles it;
+        // the windows are disposed with the returned answerer.
+        public static IDisposable Answer(Func<Form, bool> answer = null)
         {
-            HashSet<Form> seen = new HashSet<Form>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += delegate
+            return new Answerer(answer);
+        }
+
+        private class Answerer : IDisposable
+        {
+            private readonly HashSet<Form> seen = new HashSet<Form>();
+            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+            public Answerer(Func<Form, bool> answer)
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                timer.Tick += delegate
                 {
-                    if (!form.Modal || !form.Visible || !seen.Add(form)) continue;
-                    Shown.Add(form.GetType().Name);
-                    Form modal = form;
-                    modal.BeginInvoke((Action)delegate
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (answer == null || !answer(modal)) modal.Close();
-                    });
-                }
-            };
-            timer.Start();
-            return timer;
+                        if (!form.Modal || !form.Visible || !seen.Add(form)) continue;
+                        Shown.Add(form.GetType().Name);
+                        form.BeginInvoke((Action)delegate
+                        {
+                            if (answer == null || !answer(form)) form.Close();
+                        });
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+                foreach (Form form in seen) form.Dispose();
+            }
+        }
+
+        // Answers FrmGetDates with the given range.
+        public static IDisposable Dates(DateTime from, DateTime to)
+        {
+            return Answer(form =>
+            {
+                Find<DateTimePicker>(form, "dtpFrom").Value = from;
+                Find<DateTimePicker>(form, "dtpTo").Value = to;
+                Click(form, "btnOK");
+                return true;
+            });
         }
 
         public static void Wait(Func<bool> done, int steps = 200)
