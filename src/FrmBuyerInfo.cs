@@ -13,6 +13,7 @@ namespace miriTia
         private TextEdit txtBuyerName;
         private TextEdit txtBuyerAddress;
         private TextEdit txtBuyerPhone;
+        private Button btnClose;
 
         public FrmBuyerInfo()
         {
@@ -27,6 +28,7 @@ namespace miriTia
             this.txtBuyerName = new TextEdit();
             this.txtBuyerAddress = new TextEdit();
             this.txtBuyerPhone = new TextEdit();
+            this.btnClose = new Button();
             base.SuspendLayout();
             this.labelControl1.Location = new Point(12, 15);
             this.labelControl1.Text = "Đơn vị sử dụng";
@@ -46,8 +48,13 @@ namespace miriTia
             this.txtBuyerPhone.Name = "txtBuyerPhone";
             this.txtBuyerPhone.ReadOnly = true;
             this.txtBuyerPhone.Size = new Size(150, 20);
+            this.btnClose.DialogResult = DialogResult.Cancel;
+            this.btnClose.Location = new Point(285, 62);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Text = "Đóng";
+            base.CancelButton = this.btnClose;
             base.ClientSize = new Size(375, 97);
-            base.Controls.AddRange(new Control[] { this.labelControl1, this.labelControl2, this.labelControl3, this.txtBuyerName, this.txtBuyerAddress, this.txtBuyerPhone });
+            base.Controls.AddRange(new Control[] { this.labelControl1, this.labelControl2, this.labelControl3, this.txtBuyerName, this.txtBuyerAddress, this.txtBuyerPhone, this.btnClose });
             base.FormBorderStyle = FormBorderStyle.FixedDialog;
             base.MaximizeBox = false;
             base.MinimizeBox = false;
