@@ -9,7 +9,8 @@ namespace miriTia
 
         public static void LoadChidForm(Form Childfrm, Form Parentfrm)
         {
-            FrmRibbonMain.LoadChidForm(Childfrm, Parentfrm);
+            // Under X without a window manager no form is active once a message box has closed.
+            FrmRibbonMain.LoadChidForm(Childfrm, Parentfrm ?? Application.OpenForms["FrmRibbonMain"]);
         }
     }
 }

@@ -79,6 +79,19 @@ namespace miriTia.Tests
         }
 
         [Fact]
+        public void ImportWithoutGoodsOrSuppliersOpensTheirListsInstead()
+        {
+            cSystemLib.sQlExec("UPDATE tblGoods SET status = 0");
+            cSystemLib.sQlExec("UPDATE tblStore SET status = 0 WHERE type = '05'");
+            using (Ui.Answer())
+            {
+                Ui.Ribbon(main, "iFrsupp");
+            }
+            Assert.Equal(new[] { "MessageBoxForm", "MessageBoxForm" }, Ui.Shown);
+            Assert.Equal(new[] { "FrmGoodsList", "FrmCusList" }, main.MdiChildren.Select(f => f.Name));
+        }
+
+        [Fact]
         public void VoucherIsRefusedForZeroQuantityOrNoLines()
         {
             Ui.Ribbon(main, "iBalImp");
