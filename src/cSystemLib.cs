@@ -56,9 +56,9 @@ namespace miriTia
         {
             if (type == 2)
             {
-                return MessageBox.Show(text, "miriTia", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                return MessageBox.Show(text, "Thông báo", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             }
-            return MessageBox.Show(text, "miriTia", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return MessageBox.Show(text, "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         public static int CHECKRECCOUNT(string table, string condition)

@@ -91,7 +91,6 @@ namespace DevExpress.XtraTab
 {
     public enum ClosePageButtonShowMode
     {
-        Default,
         InAllTabPageHeaders
     }
 }

@@ -34,9 +34,7 @@ namespace DevExpress.XtraPrinting
     {
         TopLeft,
         TopRight,
-        MiddleLeft,
-        MiddleCenter,
-        MiddleRight
+        MiddleCenter
     }
 }
 
@@ -51,20 +49,16 @@ namespace DevExpress.XtraReports.UI
 {
     public enum ColumnLayout
     {
-        DownThenAcross,
         AcrossThenDown
     }
 
     public enum MultiColumnMode
     {
-        None,
-        UseColumnCount,
         UseColumnWidth
     }
 
     public enum ReportUnit
     {
-        HundredthsOfAnInch,
         TenthsOfAMillimeter
     }
 
