@@ -44,7 +44,6 @@ namespace miriTia
         private void FrmGoodsLabelPrn_Load(object sender, EventArgs e)
         {
             this.goods = cSystemLib.GetTable("SELECT gs.goods_id, gs.full_name, gs.grp_id, gs.supp_id, pr.rtprice, 0 AS copies FROM tblGoods AS gs LEFT JOIN tblPrice AS pr ON gs.goods_id = pr.goods_id WHERE gs.status = 1 ORDER BY gs.goods_id");
-            this.goods.Columns["copies"].ReadOnly = false;
             this.grid.DataSource = this.goods;
             foreach (DataGridViewColumn column in this.grid.Columns)
             {

@@ -100,8 +100,8 @@ namespace miriTia.Tests
             Assert.Same(labels, main.MdiChildren.Last());
 
             DataGridView grid = Ui.Find<DataGridView>(labels, "grid");
-            grid.Rows[0].Cells["copies"].Value = 3;
-            grid.Rows[1].Cells["copies"].Value = 2;
+            Ui.Edit(grid.Rows[0].Cells["copies"], "3");
+            Ui.Edit(grid.Rows[1].Cells["copies"], "2");
             Ui.Click(labels, "btnPrint");
             Form preview = main.MdiChildren.Last();
             Assert.Equal("In mã vạch", preview.Text);

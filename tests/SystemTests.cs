@@ -49,7 +49,7 @@ namespace miriTia.Tests
             Dialog<FrmSystemValue>("iSystem", form =>
             {
                 DataGridViewRow row = Ui.Find<DataGridView>(form, "grid").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["var_id"].Value.Equals("m_labeltitle"));
-                row.Cells["var_value"].Value = "Tạp hóa Tia";
+                Ui.Edit(row.Cells["var_value"], "Tạp hóa Tia");
                 Ui.Click(form, "btnSave");
             });
             Assert.Equal("Tạp hóa Tia", cSystemLib.SysVarValue("m_labeltitle"));

@@ -71,6 +71,15 @@ namespace miriTia.Tests
             Find<Button>(parent, name).PerformClick();
         }
 
+        // Types into a grid cell as a user does: edit mode, text, end of edit.
+        public static void Edit(DataGridViewCell cell, string text)
+        {
+            cell.DataGridView.CurrentCell = cell;
+            Assert.True(cell.DataGridView.BeginEdit(true));
+            cell.DataGridView.EditingControl.Text = text;
+            cell.DataGridView.EndEdit();
+        }
+
         // Every modal window that opens is recorded by its type and closed, unless answer handles it;
         // the windows are disposed with the returned answerer.
         public static IDisposable Answer(Func<Form, bool> answer = null)
