@@ -37,6 +37,12 @@ namespace miriTia.Tests
             {
                 Ui.Ribbon(main, item);
             }
+            return PreviewRows();
+        }
+
+        // The rows of the newest preview window, their cells joined by |.
+        private string[] PreviewRows()
+        {
             Form preview = main.MdiChildren.Last();
             Assert.Equal("PreviewForm", preview.Name);
             return Ui.Find<DataGridView>(preview, "grid").Rows.Cast<DataGridViewRow>()
@@ -103,10 +109,8 @@ namespace miriTia.Tests
             Ui.Edit(grid.Rows[0].Cells["copies"], "3");
             Ui.Edit(grid.Rows[1].Cells["copies"], "2");
             Ui.Click(labels, "btnPrint");
-            Form preview = main.MdiChildren.Last();
-            Assert.Equal("In mã vạch", preview.Text);
-            string[] rows = Ui.Find<DataGridView>(preview, "grid").Rows.Cast<DataGridViewRow>()
-                .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
+            Assert.Equal("In mã vạch", main.MdiChildren.Last().Text);
+            string[] rows = PreviewRows();
             Assert.Equal(new[] { "Shop Tia|G1|150,000|", "Shop Tia|G1|150,000|", "Shop Tia|G1|150,000|", "Shop Tia|G2|1,234,567|", "Shop Tia|G2|1,234,567|" }, rows);
         }
     }
