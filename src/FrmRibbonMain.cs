@@ -435,7 +435,10 @@ namespace miriTia
         #region Menu logging
         private void iWebsite_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.vendor-site.example/");
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "http://www.vendor-site.example/");
+            else
+                System.Diagnostics.Process.Start("http://www.vendor-site.example/");
         }
 
         #endregion

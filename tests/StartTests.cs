@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using miriTia;
 using Xunit;
@@ -39,6 +41,21 @@ namespace miriTia.Tests
                 Assert.True(login.IsDisposed);
                 Assert.True(ribbon.Enabled);
             }
+        }
+
+        [Fact]
+        public void WebsiteLinkHandsAddressToBrowser()
+        {
+            string script = Path.GetTempFileName(), opened = Path.GetTempFileName();
+            File.WriteAllText(script, "#!/bin/sh\necho \"$@\" > " + opened + "\n");
+            Process.Start("chmod", "+x " + script).WaitForExit();
+            Environment.SetEnvironmentVariable("BROWSER", script);
+            using (FrmRibbonMain main = Ui.Main())
+            {
+                Ui.Click(main, "iWebsite");
+                Ui.Wait(() => File.ReadAllText(opened) != "", 500);
+            }
+            Assert.Equal("http://www.vendor-site.example/", File.ReadAllText(opened).Trim());
         }
 
         [Fact]
