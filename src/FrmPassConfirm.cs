@@ -73,7 +73,7 @@ namespace miriTia
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (this.txtPassword.Text.Trim() == ("hanoi" + DateTime.Now.ToString("mm")))
+                if (cSystemLib.GetTable("SELECT user_id FROM tblUser WHERE user_id = 1 AND password = ?", this.txtPassword.Text).Rows.Count > 0)
                 {
                     _confirm = true;
                     base.Close();

@@ -86,7 +86,7 @@ namespace miriTia.Tests
                 password = "sai";
                 Save(goods, "txtGoodsId", "G1", "txtPrice", "160000");
                 Assert.Equal(150000.0, Db.Value("SELECT rtprice FROM tblPrice WHERE goods_id = 'G1'"));
-                password = "hanoi" + DateTime.Now.ToString("mm");
+                password = "";
                 Save(goods, "txtGoodsId", "G1", "txtPrice", "170000");
                 Assert.Equal(170000.0, Db.Value("SELECT rtprice FROM tblPrice WHERE goods_id = 'G1'"));
             }
