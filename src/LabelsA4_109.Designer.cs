@@ -33,6 +33,7 @@ namespace miriTia
             da.Fill(ds); oConn.Close(); 
             this.DataAdapter = da;
             this.DataSource = ds.Tables[0];
+            Txt_Price.DataBindings.Clear(); xrBarCode1.DataBindings.Clear();
             Txt_Price.DataBindings.Add("Text", this.DataSource, "rtprice", "{0:n0}");
             xrBarCode1.DataBindings.Add("Text", this.DataSource, "goods_id", "");
             Lbl_Name.Text = cSystemLib.SysVarValue("m_labeltitle").ToString();
