@@ -108,7 +108,7 @@ namespace miriTia
             cSystemLib.sQlExec(sSql);
 
             sSql = "SELECT stk.id, stk.goods_id, gs.full_name,gs.grp_id,(stk.begin_qty + stk.imp_qty - stk.exp_qty) AS end_qty,(stk.begin_amt + stk.imp_amt - stk.exp_amt) as end_amt " +
-                  " FROM tblGoods AS gs INNER JOIN tblStockInfo AS stk ON gs.goods_id = stk.goods_id ";
+                  " FROM tblGoods AS gs INNER JOIN tblStockInfo AS stk ON gs.goods_id = stk.goods_id WHERE stk.id IN('" + sCond + "')";
             da = new OleDbDataAdapter(sSql, oConn);
             using (DataTable tbl = new DataTable())
             {
@@ -116,8 +116,8 @@ namespace miriTia
                 oConn.Close();
                 foreach (DataRow row in tbl.Rows)
                 {
-                    sSql = "INSERT INTO " + sTb + "(id,goods_id,grp_id,full_name,tend_qty,tend_amt,user_id)  VALUES('" + row["id"].ToString().Replace("'", "''") + "','" + row["goods_id"].ToString().Replace("'", "''") + "','" + row["grp_id"].ToString().Replace("'", "''") + "', '" + row["full_name"].ToString().Replace("'", "''") + "'," + row["end_qty"] + "," + row["end_amt"] + ",1) ";
-                    cSystemLib.sQlExec(sSql);
+                    sSql = "INSERT INTO " + sTb + "(id,goods_id,grp_id,full_name,tend_qty,tend_amt,user_id)  VALUES('" + row["id"].ToString().Replace("'", "''") + "','" + row["goods_id"].ToString().Replace("'", "''") + "','" + row["grp_id"].ToString().Replace("'", "''") + "', '" + row["full_name"].ToString().Replace("'", "''") + "',?,?,1) ";
+                    cSystemLib.sQlExec(sSql, row["end_qty"], row["end_amt"]);
                 }
             }
 
@@ -147,13 +147,13 @@ namespace miriTia
                         case "00":
                             loading.Caption = "Giao dịch bán lẻ ...";
                             //tang so ban
-                            sSql = "UPDATE " + sTb + " SET texp_qty = texp_qty + " + row["qty"] + ", texp_amt = texp_amt + " + (m_amount - (dis_amt + vat_amt + srp_amt)) + " WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
-                            cSystemLib.sQlExec(sSql);
+                            sSql = "UPDATE " + sTb + " SET texp_qty = texp_qty + ?, texp_amt = texp_amt + ? WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
+                            cSystemLib.sQlExec(sSql, row["qty"], m_amount - (dis_amt + vat_amt + srp_amt));
                             if (dt_date <= cSystemLib.m_todate)
                             {
                                 //tang số hang ban
-                                sSql = "UPDATE " + sTb + " SET rt_qty = rt_qty + " + row["qty"] + ", rt_amt = rt_amt + " + (m_amount - (dis_amt + vat_amt + srp_amt)) + " WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
-                                cSystemLib.sQlExec(sSql);
+                                sSql = "UPDATE " + sTb + " SET rt_qty = rt_qty + ?, rt_amt = rt_amt + ? WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
+                                cSystemLib.sQlExec(sSql, row["qty"], m_amount - (dis_amt + vat_amt + srp_amt));
                             }
                             break;
                         #endregion
@@ -161,13 +161,13 @@ namespace miriTia
                         case "01":
                             loading.Caption = "Giao dịch trả lại ...";
                             // tang so nhap
-                            sSql = "UPDATE " + sTb + " SET timp_qty = timp_qty + " + row["qty"] + ", timp_amt = timp_amt + " + (m_amount - (dis_amt + vat_amt + srp_amt)) + " WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
-                            cSystemLib.sQlExec(sSql);
+                            sSql = "UPDATE " + sTb + " SET timp_qty = timp_qty + ?, timp_amt = timp_amt + ? WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
+                            cSystemLib.sQlExec(sSql, row["qty"], m_amount - (dis_amt + vat_amt + srp_amt));
                             if (dt_date <= cSystemLib.m_todate)
                             {
                                 //tang số hang nhập
-                                sSql = "UPDATE " + sTb + " SET rb_qty = rb_qty + " + row["qty"] + ", rb_amt = rb_amt + " + (m_amount - (dis_amt + vat_amt + srp_amt)) + " WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
-                                cSystemLib.sQlExec(sSql);
+                                sSql = "UPDATE " + sTb + " SET rb_qty = rb_qty + ?, rb_amt = rb_amt + ? WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
+                                cSystemLib.sQlExec(sSql, row["qty"], m_amount - (dis_amt + vat_amt + srp_amt));
                             }
                             break;
                         #endregion
@@ -175,13 +175,13 @@ namespace miriTia
                         case "13":
                             loading.Caption = "Giao dịch nhập kho ...";
                             // tang so nhap
-                            sSql = "UPDATE " + sTb + " SET timp_qty = timp_qty + " + row["qty"] + ", timp_amt = timp_amt + " + m_amount + " WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "' ";
-                            cSystemLib.sQlExec(sSql);
+                            sSql = "UPDATE " + sTb + " SET timp_qty = timp_qty + ?, timp_amt = timp_amt + ? WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "' ";
+                            cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             if (dt_date <= cSystemLib.m_todate)
                             {
                                 //tang số hang nhập
-                                sSql = "UPDATE " + sTb + " SET  frsupp_qty = frsupp_qty + " + row["qty"] + ", frsupp_amt = frsupp_amt + " + m_amount + " WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "' ";
-                                cSystemLib.sQlExec(sSql);
+                                sSql = "UPDATE " + sTb + " SET  frsupp_qty = frsupp_qty + ?, frsupp_amt = frsupp_amt + ? WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "' ";
+                                cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             }
                             break;
                         #endregion
@@ -189,13 +189,13 @@ namespace miriTia
                         case "30":
                             loading.Caption = "Giao dịch nhập kho ...";
                             // tang so nhap
-                            sSql = "UPDATE " + sTb + " SET timp_qty = timp_qty + " + row["qty"] + ", timp_amt = timp_amt + " + m_amount + " WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "' ";
-                            cSystemLib.sQlExec(sSql);
+                            sSql = "UPDATE " + sTb + " SET timp_qty = timp_qty + ?, timp_amt = timp_amt + ? WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "' ";
+                            cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             if (dt_date <= cSystemLib.m_todate)
                             {
                                 //tang số hang nhập
-                                sSql = "UPDATE " + sTb + " SET  frsupp_qty = frsupp_qty + " + row["qty"] + ", frsupp_amt = frsupp_amt + " + m_amount + " WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "' ";
-                                cSystemLib.sQlExec(sSql);
+                                sSql = "UPDATE " + sTb + " SET  frsupp_qty = frsupp_qty + ?, frsupp_amt = frsupp_amt + ? WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "' ";
+                                cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             }
                             break;
                         #endregion
@@ -204,13 +204,13 @@ namespace miriTia
                         case "15":
                             loading.Caption = "Giao dịch xuất trả ...";
                             // tang so xuất
-                            sSql = "UPDATE " + sTb + " SET texp_qty = texp_qty + " + row["qty"] + ", texp_amt = texp_amt + " + m_amount + " WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
-                            cSystemLib.sQlExec(sSql);
+                            sSql = "UPDATE " + sTb + " SET texp_qty = texp_qty + ?, texp_amt = texp_amt + ? WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
+                            cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             if (dt_date <= cSystemLib.m_todate)
                             {
                                 //tang số hang xuất
-                                sSql = "UPDATE " + sTb + " SET tosupp_qty = tosupp_qty + " + row["qty"] + ", tosupp_amt = tosupp_amt + " + m_amount + " WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
-                                cSystemLib.sQlExec(sSql);
+                                sSql = "UPDATE " + sTb + " SET tosupp_qty = tosupp_qty + ?, tosupp_amt = tosupp_amt + ? WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
+                                cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             }
                             break;
                         #endregion
@@ -218,19 +218,19 @@ namespace miriTia
                         case "10":
                             loading.Caption = "Giao dịch nội bộ ...";
                             //tang so nhap cho kho nhap
-                            sSql = "UPDATE " + sTb + " SET timp_qty = timp_qty + " + row["qty"] + ", timp_amt = timp_amt + " + m_amount + " WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "'";
-                            cSystemLib.sQlExec(sSql);
+                            sSql = "UPDATE " + sTb + " SET timp_qty = timp_qty + ?, timp_amt = timp_amt + ? WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "'";
+                            cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             // tang so xuat cho kho xuat
-                            sSql = "UPDATE " + sTb + " SET texp_qty = texp_qty + " + row["qty"] + ", texp_amt = texp_amt + " + m_amount + " WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
-                            cSystemLib.sQlExec(sSql);
+                            sSql = "UPDATE " + sTb + " SET texp_qty = texp_qty + ?, texp_amt = texp_amt + ? WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
+                            cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             if (dt_date <= cSystemLib.m_todate)
                             {
                                 //tang số hang nhap cho kho nhập
-                                sSql = "UPDATE " + sTb + " SET frstk_qty = frstk_qty + " + row["qty"] + ", frstk_amt = frstk_amt + " + m_amount + " WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "'";
-                                cSystemLib.sQlExec(sSql);
+                                sSql = "UPDATE " + sTb + " SET frstk_qty = frstk_qty + ?, frstk_amt = frstk_amt + ? WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "'";
+                                cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                                 //tang so hang xuat cho kho xuat
-                                sSql = "UPDATE " + sTb + " SET tostk_qty = tostk_qty + " + row["qty"] + ", tostk_amt = tostk_amt + " + m_amount + " WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
-                                cSystemLib.sQlExec(sSql);
+                                sSql = "UPDATE " + sTb + " SET tostk_qty = tostk_qty + ?, tostk_amt = tostk_amt + ? WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
+                                cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             }
                             break;
                         #endregion
@@ -238,19 +238,19 @@ namespace miriTia
                         case "50":
                             loading.Caption = "Giao dịch cân đối ...";
                             //tang so nhap cho kho nhap
-                            sSql = "UPDATE " + sTb + " SET timp_qty = timp_qty + " + row["qty"] + ", timp_amt = timp_amt + " + m_amount + " WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "'";
-                            cSystemLib.sQlExec(sSql);
+                            sSql = "UPDATE " + sTb + " SET timp_qty = timp_qty + ?, timp_amt = timp_amt + ? WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "'";
+                            cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             // tang so xuat cho kho xuat
-                            sSql = "UPDATE " + sTb + " SET texp_qty = texp_qty + " + row["qty"] + ", texp_amt = texp_amt + " + m_amount + " WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
-                            cSystemLib.sQlExec(sSql);
+                            sSql = "UPDATE " + sTb + " SET texp_qty = texp_qty + ?, texp_amt = texp_amt + ? WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
+                            cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             if (dt_date <= cSystemLib.m_todate)
                             {
                                 //tang số hang nhap cho kho hang hu
-                                sSql = "UPDATE " + sTb + " SET frwstk_qty = frwstk_qty + " + row["qty"] + ", frwstk_amt = frwstk_amt + " + m_amount + " WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "' ";
-                                cSystemLib.sQlExec(sSql);
+                                sSql = "UPDATE " + sTb + " SET frwstk_qty = frwstk_qty + ?, frwstk_amt = frwstk_amt + ? WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "' ";
+                                cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                                 //tang so hang xuat cho kho xuat
-                                sSql = "UPDATE " + sTb + " SET towstk_qty = towstk_qty + " + row["qty"] + ", towstk_amt = towstk_amt + " + m_amount + " WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
-                                cSystemLib.sQlExec(sSql);
+                                sSql = "UPDATE " + sTb + " SET towstk_qty = towstk_qty + ?, towstk_amt = towstk_amt + ? WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
+                                cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             }
                             break;
                         #endregion
@@ -258,13 +258,13 @@ namespace miriTia
                         case "19":
                             loading.Caption = "Giao dịch thanh lý ...";
                             // tang so xuat
-                            sSql = "UPDATE " + sTb + " SET texp_qty = texp_qty + " + row["qty"] + ", texp_amt = texp_amt + " + m_amount + " WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
-                            cSystemLib.sQlExec(sSql);
+                            sSql = "UPDATE " + sTb + " SET texp_qty = texp_qty + ?, texp_amt = texp_amt + ? WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
+                            cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             if (dt_date <= cSystemLib.m_todate)
                             {
                                 //tang số hang xuat
-                                sSql = "UPDATE " + sTb + " SET toowner_qty = toowner_qty + " + row["qty"] + ", toowner_amt = toowner_amt + " + m_amount + " WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
-                                cSystemLib.sQlExec(sSql);
+                                sSql = "UPDATE " + sTb + " SET toowner_qty = toowner_qty + ?, toowner_amt = toowner_amt + ? WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
+                                cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             }
                             break;
                         #endregion
@@ -272,13 +272,13 @@ namespace miriTia
                         case "11":
                             loading.Caption = "Giao dịch bán buôn ...";
                             //tang so xuat
-                            sSql = "UPDATE " + sTb + " SET texp_qty = texp_qty + " + row["qty"] + ", texp_amt = texp_amt + " + m_amount + " WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
-                            cSystemLib.sQlExec(sSql);
+                            sSql = "UPDATE " + sTb + " SET texp_qty = texp_qty + ?, texp_amt = texp_amt + ? WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
+                            cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             if (dt_date <= cSystemLib.m_todate)
                             {
                                 //tang số hang xuat
-                                sSql = "UPDATE " + sTb + " SET todealer_qty = todealer_qty + " + row["qty"] + ", todealer_amt = todealer_amt + " + m_amount + " WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
-                                cSystemLib.sQlExec(sSql);
+                                sSql = "UPDATE " + sTb + " SET todealer_qty = todealer_qty + ?, todealer_amt = todealer_amt + ? WHERE id = '" + str_exp + "' AND goods_id = '" + goods_exp + "' ";
+                                cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             }
                             break;
                         #endregion
@@ -286,13 +286,13 @@ namespace miriTia
                         case "12":
                             loading.Caption = "Giao dịch từ đại lý ...";
                             //tang so nhap
-                            sSql = "UPDATE " + sTb + " SET timp_qty = timp_qty + " + row["qty"] + ", timp_amt = timp_amt + " + m_amount + " WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "' ";
-                            cSystemLib.sQlExec(sSql);
+                            sSql = "UPDATE " + sTb + " SET timp_qty = timp_qty + ?, timp_amt = timp_amt + ? WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "' ";
+                            cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             if (dt_date <= cSystemLib.m_todate)
                             {
                                 //tang số hang nhap
-                                sSql = "UPDATE " + sTb + " SET frdealer_qty = frdealer_qty + " + row["qty"] + ", frdealer_amt = frdealer_amt + " + m_amount + " WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "' ";
-                                cSystemLib.sQlExec(sSql);
+                                sSql = "UPDATE " + sTb + " SET frdealer_qty = frdealer_qty + ?, frdealer_amt = frdealer_amt + ? WHERE id = '" + str_imp + "' AND goods_id = '" + goods_exp + "' ";
+                                cSystemLib.sQlExec(sSql, row["qty"], m_amount);
                             }
                             break;
                         #endregion

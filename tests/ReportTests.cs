@@ -67,8 +67,17 @@ namespace miriTia.Tests
             Posted("S1", "00", "G1", "01", "", 2, 3000, 0, 1000, 2);
             Posted("T2", "13", "G1", "NCC1", "01", 5, 6000, 0, 0, 1);
             Posted("S2", "00", "G1", "01", "", 1, 1500, 0, 500, 0);
-            cSystemLib.sQlExec("INSERT INTO tblStockInfo (id, goods_id, imp_qty, imp_amt, exp_qty, exp_amt) VALUES ('01', 'G1', 15, 16000, 3, 3000)");
+            cSystemLib.sQlExec("INSERT INTO tblStockInfo (id, goods_id, imp_qty, imp_amt, exp_qty, exp_amt) VALUES ('01', 'G1', 15, 16000, 3, 3000), ('02', 'G1', 7, 700, 0, 0)");
             Assert.Equal(new[] { "01|G1|Trà xanh|10|5|2|13|10,000|6,000|2,000|14,000" }, Preview("stk_history", true, 3, 1));
+        }
+
+        [Fact]
+        public void StockHistoryKeepsFractionsOnACommaDecimalMachine()
+        {
+            Posted("T1", "13", "G1", "NCC1", "01", 2, 1000.5, 0, 0, 1);
+            cSystemLib.sQlExec("INSERT INTO tblStockInfo (id, goods_id, imp_qty, imp_amt) VALUES ('01', 'G1', 2, 1000.5)");
+            Ui.InCulture("vi-VN", () => Preview("stk_history", true));
+            Assert.Equal(new object[] { 1000.5, 1000.5, 1000.5 }, Db.Rows("SELECT tend_amt, timp_amt, end_amt FROM STK_GL").Rows[0].ItemArray);
         }
 
         [Fact]
