@@ -91,8 +91,8 @@ namespace miriTia
 						{
 							// The last import price is per unit, for example 1200 / 10 = 120.
 							double num6 = num2 / num;
-							sSql = "update tblPrice set lastimppr = " + num6 + ",lastdisc = " + num5 + " where goods_id = '" + sqlQuote(text7) + "'";
-							cSystemLib.sQlExec(sSql);
+							sSql = "update tblPrice set lastimppr = ?,lastdisc = ? where goods_id = '" + sqlQuote(text7) + "'";
+							cSystemLib.sQlExec(sSql, num6, num5);
 						}
 						sSql = "update tblGoods set supp_id = '" + sqlQuote(text8) + "' where goods_id = '" + sqlQuote(text7) + "'";
 						cSystemLib.sQlExec(sSql);
@@ -108,8 +108,8 @@ namespace miriTia
 						if (cSystemLib.isExists("tblPrice", "goods_id", text7))
 						{
 							double num7 = num2 / num;
-							sSql = "update tblPrice set lastimppr = " + num7 + ",lastdisc = " + num5 + " where goods_id = '" + sqlQuote(text7) + "'";
-							cSystemLib.sQlExec(sSql);
+							sSql = "update tblPrice set lastimppr = ?,lastdisc = ? where goods_id = '" + sqlQuote(text7) + "'";
+							cSystemLib.sQlExec(sSql, num7, num5);
 						}
 						sSql = "update tblGoods set supp_id = '" + sqlQuote(text8) + "' where goods_id = '" + sqlQuote(text7) + "'";
 						cSystemLib.sQlExec(sSql);
@@ -119,14 +119,9 @@ namespace miriTia
 						// The cost is read before this row's export is applied, so the sale is
 						// valued at the average held before it.
 						double num8 = averimppr(text8, text7, text2) * num;
-						// Amount is first copied into carddisc_amt and then restored from it. This
-						// way the surplus update can use the pre-update amount in the same
-						// statement.
-						sSql = "update tblTransaction set carddisc_amt = amount where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
-						cSystemLib.sQlExec(sSql);
 						// Surplus is the sale margin: amount - cost - discount.
-						sSql = "update tblTransaction set amount = carddisc_amt,surplus = carddisc_amt - " + num8 + " -discount  where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
-						cSystemLib.sQlExec(sSql);
+						sSql = "update tblTransaction set surplus = amount - ? -discount  where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+						cSystemLib.sQlExec(sSql, num8);
 						cStockLib.update_stock_info(isImp: false, text8, text7, num8, num, dataRow2["tran_date"]);
 					}
 					else if (text6 == "10")
@@ -134,8 +129,8 @@ namespace miriTia
 						// The same cost value leaves the exp_id warehouse and enters the imp_id
 						// warehouse, so a move carries the source average.
 						double num9 = averimppr(text8, text7, text2) * num;
-						sSql = "update tblTransaction set amount = " + num9 + " where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
-						cSystemLib.sQlExec(sSql);
+						sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+						cSystemLib.sQlExec(sSql, num9);
 						cStockLib.update_stock_info(isImp: false, text8, text7, num9, num, dataRow2["tran_date"]);
 						cStockLib.update_stock_info(isImp: true, text9, text7, num9, num, dataRow2["tran_date"]);
 					}
@@ -146,37 +141,37 @@ namespace miriTia
 						if (!string.IsNullOrEmpty(text9))
 						{
 							double num10 = averimppr(text9, text7, text2) * num;
-							sSql = "update tblTransaction set amount = " + num10 + " where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
-							cSystemLib.sQlExec(sSql);
+							sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+							cSystemLib.sQlExec(sSql, num10);
 							cStockLib.update_stock_info(isImp: true, text9, text7, num10, num, dataRow2["tran_date"]);
 						}
 						if (!string.IsNullOrEmpty(text8))
 						{
 							double num11 = averimppr(text8, text7, text2) * num;
-							sSql = "update tblTransaction set amount = " + num11 + " where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
-							cSystemLib.sQlExec(sSql);
+							sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+							cSystemLib.sQlExec(sSql, num11);
 							cStockLib.update_stock_info(isImp: false, text8, text7, num11, num, dataRow2["tran_date"]);
 						}
 					}
 					else if (text6 == "51")
 					{
 						double num12 = averimppr(text9, text7, text2) * num;
-						sSql = "update tblTransaction set amount = " + num12 + " where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
-						cSystemLib.sQlExec(sSql);
+						sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+						cSystemLib.sQlExec(sSql, num12);
 						cStockLib.update_stock_info(isImp: true, text9, text7, num12, num, dataRow2["tran_date"]);
 					}
 					else if (text6 == "52")
 					{
 						double num13 = averimppr(text8, text7, text2) * num;
-						sSql = "update tblTransaction set amount = " + num13 + " where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
-						cSystemLib.sQlExec(sSql);
+						sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+						cSystemLib.sQlExec(sSql, num13);
 						cStockLib.update_stock_info(isImp: false, text8, text7, num13, num, dataRow2["tran_date"]);
 					}
 					else if (text6 == "19")
 					{
 						double num14 = averimppr(text8, text7, text2) * num;
-						sSql = "update tblTransaction set amount = " + num14 + " where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
-						cSystemLib.sQlExec(sSql);
+						sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+						cSystemLib.sQlExec(sSql, num14);
 						cStockLib.update_stock_info(isImp: false, text8, text7, num14, num, dataRow2["tran_date"]);
 					}
 					else if ("15,14".IndexOf(text6) >= 0 && !string.IsNullOrEmpty(text6))
@@ -184,8 +179,8 @@ namespace miriTia
 						double num15 = averimppr(text8, text7, text2) * num;
 						// Only surplus is rewritten here. The stored amount stays as posted and
 						// the margin is amount - cost.
-						sSql = "update tblTransaction set surplus = " + (num2 - num15) + " where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
-						cSystemLib.sQlExec(sSql);
+						sSql = "update tblTransaction set surplus = ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+						cSystemLib.sQlExec(sSql, num2 - num15);
 						cStockLib.update_stock_info(isImp: false, text8, text7, num15, num, dataRow2["tran_date"]);
 					}
 					else if (text6 == "12")
@@ -212,8 +207,8 @@ namespace miriTia
 									double num20 = cSystemLib.ObjCdbl(dataRow3["discount"]) / cSystemLib.ObjCdbl(dataRow3["qty"]);
 									num20 *= num;
 									string text10 = dataRow3["tax_code"].ToString().Trim();
-									sSql = "update tblTransaction set amount = " + num18 + ", surplus = " + num17 + ", disc_pc = " + num19 + ", discount = " + num20 + ", tax_code = '" + sqlQuote(text10) + "'  where trans_num = '" + sqlQuote(text3) + "' and goods_id = '" + sqlQuote(text7) + "' ";
-									cSystemLib.sQlExec(sSql);
+									sSql = "update tblTransaction set amount = ?, surplus = ?, disc_pc = ?, discount = ?, tax_code = '" + sqlQuote(text10) + "'  where trans_num = '" + sqlQuote(text3) + "' and goods_id = '" + sqlQuote(text7) + "' ";
+									cSystemLib.sQlExec(sSql, num18, num17, num19, num20);
 									cStockLib.update_stock_info(isImp: true, text9, text7, num18 - num20 - num17, num, dataRow2["tran_date"]);
 								}
 							}
@@ -224,8 +219,8 @@ namespace miriTia
 						double num21 = averimppr(text8, text7, text2) * num;
 						// Surplus is net sale value minus the average cost, for example (500 - 20)
 						// - 300 = 180.
-						sSql = "update tblTransaction set surplus = (amount - discount) - " + num21 + " where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
-						cSystemLib.sQlExec(sSql);
+						sSql = "update tblTransaction set surplus = (amount - discount) - ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+						cSystemLib.sQlExec(sSql, num21);
 						cStockLib.update_stock_info(isImp: false, text8, text7, num21, num, dataRow2["tran_date"]);
 					}
 					else
@@ -252,8 +247,8 @@ namespace miriTia
 									double num23 = cSystemLib.ObjCdbl(dataRow4["amount"]) / cSystemLib.ObjCdbl(dataRow4["qty"]) * num;
 									double num24 = cSystemLib.ObjCdbl(dataRow4["surplus"]) / cSystemLib.ObjCdbl(dataRow4["qty"]) * num;
 									double num25 = cSystemLib.ObjCdbl(dataRow4["discount"]) / cSystemLib.ObjCdbl(dataRow4["qty"]) * num;
-									sSql = "update tblTransaction set surplus = " + num24 + ", amount = " + num23 + ", discount = " + num25 + " where trans_num = '" + sqlQuote(text3) + "' and goods_id = '" + sqlQuote(text7) + "' ";
-									cSystemLib.sQlExec(sSql);
+									sSql = "update tblTransaction set surplus = ?, amount = ?, discount = ? where trans_num = '" + sqlQuote(text3) + "' and goods_id = '" + sqlQuote(text7) + "' ";
+									cSystemLib.sQlExec(sSql, num24, num23, num25);
 									// The import goes into exp_id, not imp_id. This matches the
 									// quantity and amount checks, which count code 01 under exp_id
 									// as an inflow.
@@ -296,8 +291,8 @@ namespace miriTia
 							double num2 = cSystemLib.ObjCdbl(dataSet.Tables[0].Rows[0]["exp_qty"]);
 							// begin_qty is zeroed because the full transaction history is already
 							// counted in imp_qty and exp_qty.
-							sSql = "UPDATE tblStockInfo SET begin_qty = 0, imp_qty = " + num + ", exp_qty = " + num2 + " WHERE goods_id = '" + sqlQuote(_mercid) + "' AND id = '" + sqlQuote(id) + "'";
-							cSystemLib.sQlExec(sSql);
+							sSql = "UPDATE tblStockInfo SET begin_qty = 0, imp_qty = ?, exp_qty = ? WHERE goods_id = '" + sqlQuote(_mercid) + "' AND id = '" + sqlQuote(id) + "'";
+							cSystemLib.sQlExec(sSql, num, num2);
 						}
 					}
 				}

@@ -134,15 +134,18 @@ namespace miriTia.Tests
             Assert.Equal(new object[] { 0.0, 11.0, 3.0 }, Db.Rows("SELECT begin_qty, imp_qty, exp_qty FROM tblStockInfo").Rows[0].ItemArray);
         }
 
+        // On a machine whose decimal separator is a comma; a wholesale (11) keeps its card discount.
         [Fact]
         public void ReplayCostsInDateOrder()
         {
-            cSystemLib.sQlExec("INSERT INTO tblTransaction (trans_num, goods_id, trans_code, tran_date, tran_time, exp_id, imp_id, qty, amount) VALUES " +
-                "('T1', 'G1', '13', '2026-03-01 00:00:00', '09:00:00', 'NCC1', '01', 10, 1000), ('T3', 'G1', '52', '2026-03-03 00:00:00', '09:00:00', '01', '', 5, 0), " +
-                "('T2', 'G1', '13', '2026-03-02 00:00:00', '09:00:00', 'NCC1', '01', 10, 2000)");
-            cCorrect.correct_merc_averimppr("G1");
-            Assert.Equal(750.0, Db.Value("SELECT amount FROM tblTransaction WHERE trans_num = 'T3'"));
-            Assert.Equal(new object[] { 20.0, 3000.0, 5.0, 750.0 }, Stock());
+            cSystemLib.sQlExec("INSERT INTO tblTransaction (trans_num, goods_id, trans_code, tran_date, tran_time, exp_id, imp_id, qty, amount, discount, carddisc_amt) VALUES " +
+                "('T1', 'G1', '13', '2026-03-01 00:00:00', '09:00:00', 'NCC1', '01', 10, 1000, 0, 0), ('T3', 'G1', '52', '2026-03-03 00:00:00', '09:00:00', '01', '', 5, 0, 0, 0), " +
+                "('T2', 'G1', '13', '2026-03-02 00:00:00', '09:00:00', 'NCC1', '01', 10, 2005, 0, 0), ('T4', 'G1', '11', '2026-03-04 00:00:00', '09:00:00', '01', '', 1, 300, 10, 50)");
+            Ui.InCulture("vi-VN", () => cCorrect.correct_merc_averimppr("G1"));
+            Assert.Equal(751.25, Db.Value("SELECT amount FROM tblTransaction WHERE trans_num = 'T3'"));
+            Assert.Equal(200.5, Db.Value("SELECT lastimppr FROM tblPrice"));
+            Assert.Equal(new object[] { 300.0, 139.75, 50.0 }, Db.Rows("SELECT amount, surplus, carddisc_amt FROM tblTransaction WHERE trans_num = 'T4'").Rows[0].ItemArray);
+            Assert.Equal(new object[] { 20.0, 3005.0, 6.0, 901.5 }, Stock());
         }
 
         [Fact]
