@@ -348,7 +348,7 @@ namespace miriTia
                 cSystemLib.NewMsgBox("Bạn cần đăng ký nhà cung cấp hàng hóa trước khi nhập", 1);
                 cControlUI.LoadChidForm(new FrmCusList(), Form.ActiveForm);
             }
-            else LoadChidForm(new FrmFromSupp(), this);
+            else if (cSystemLib.CHECKRECCOUNT("tblGoods", "where status = 1") > 0) LoadChidForm(new FrmFromSupp(), this);
         }
 
 
