@@ -68,7 +68,7 @@ namespace miriTia
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (cSystemLib.GetTable("SELECT user_id FROM tblUser WHERE user_id = 1 AND password = ?", this.txtOldPass.Text).Rows.Count == 0)
+            if (!cSystemLib.isPassword(this.txtOldPass.Text))
             {
                 cSystemLib.NewMsgBox("Mật khẩu cũ không đúng", 1);
                 return;

@@ -73,7 +73,7 @@ namespace miriTia
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (cSystemLib.GetTable("SELECT user_id FROM tblUser WHERE user_id = 1 AND password = ?", this.txtPassword.Text).Rows.Count > 0)
+                if (cSystemLib.isPassword(this.txtPassword.Text))
                 {
                     _confirm = true;
                     base.Close();

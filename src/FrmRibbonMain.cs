@@ -338,7 +338,8 @@ namespace miriTia
 
         private void iFrsupp_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (cSystemLib.CHECKRECCOUNT("tblGoods", "where status = 1") == 0)
+            bool noGoods = cSystemLib.CHECKRECCOUNT("tblGoods", "where status = 1") == 0;
+            if (noGoods)
             {
                 cSystemLib.NewMsgBox("Bạn cần đăng ký hàng hóa trước khi nhập", 1);
                 cControlUI.LoadChidForm(new FrmGoodsList(), Form.ActiveForm);
@@ -348,7 +349,7 @@ namespace miriTia
                 cSystemLib.NewMsgBox("Bạn cần đăng ký nhà cung cấp hàng hóa trước khi nhập", 1);
                 cControlUI.LoadChidForm(new FrmCusList(), Form.ActiveForm);
             }
-            else if (cSystemLib.CHECKRECCOUNT("tblGoods", "where status = 1") > 0) LoadChidForm(new FrmFromSupp(), this);
+            else if (!noGoods) LoadChidForm(new FrmFromSupp(), this);
         }
 
 

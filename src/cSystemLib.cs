@@ -71,6 +71,12 @@ namespace miriTia
             return GetTable("SELECT 1 FROM " + table + " WHERE " + column + " = ?", value).Rows.Count > 0;
         }
 
+        // True when the text is the password of user 1, the program's user.
+        public static bool isPassword(string password)
+        {
+            return GetTable("SELECT user_id FROM tblUser WHERE user_id = 1 AND password = ?", password).Rows.Count > 0;
+        }
+
         public static string SysVarValue(string name)
         {
             DataTable tbl = GetTable("SELECT var_value FROM tblSysVar WHERE var_id = ?", name);
