@@ -305,37 +305,37 @@ namespace miriTia
 		/// </summary>
 		public static void correct_all()
 		{
-			string[] array = cStockLib.stock_id().Split(',');
-			for (int i = 0; i < array.Length; i++)
+			string[] stockIds = cStockLib.stock_id().Split(',');
+			for (int i = 0; i < stockIds.Length; i++)
 			{
-				string text = sqlQuote(array[i].ToString());
+				string stockId = sqlQuote(stockIds[i]);
 				// Only items that already have a stock row for this id, and have goods and price
 				// rows, are listed. Others are never repaired here.
-				sSql = "SELECT lst.goods_id,gs.barcode,gs.full_name ,pr.rtprice , \r\n                end_qty , lastqty , end_qty - lastqty \r\n                FROM (SELECT inf.goods_id, inf.end_qty, stk.begin_qty + stk.imp_qty - stk.exp_qty AS lastqty \r\n                FROM (SELECT goods_id, SUM(impqty) + SUM(rtqty) - SUM(expqty) AS end_qty FROM(SELECT goods_id, \r\n                CASE WHEN imp_id = '" + text + "' THEN SUM(qty)  ELSE 0 END AS impqty,CASE WHEN exp_id = '" + text + "' AND trans_code <> '01' THEN SUM(qty)  ELSE 0 END AS expqty, CASE WHEN exp_id = '" + text + "' AND trans_code = '01' THEN SUM(qty)  ELSE 0 END AS rtqty FROM  tblTransaction WHERE Status = 1\r\n                GROUP BY imp_id, exp_id, trans_code, goods_id) AS tr\r\n                GROUP BY tr.goods_id) AS inf\r\n                INNER JOIN (SELECT * FROM tblStockInfo WHERE id = '" + text + "') AS stk ON stk.goods_id = inf.goods_id) AS lst INNER JOIN  tblGoods AS gs ON lst.goods_id = gs.goods_id\r\n                INNER JOIN  tblPrice AS pr ON gs.goods_id = pr.goods_id\r\n                WHERE lst.end_qty - lastqty <> 0";
+				sSql = "SELECT lst.goods_id,gs.barcode,gs.full_name ,pr.rtprice , \r\n                end_qty , lastqty , end_qty - lastqty \r\n                FROM (SELECT inf.goods_id, inf.end_qty, stk.begin_qty + stk.imp_qty - stk.exp_qty AS lastqty \r\n                FROM (SELECT goods_id, SUM(impqty) + SUM(rtqty) - SUM(expqty) AS end_qty FROM(SELECT goods_id, \r\n                CASE WHEN imp_id = '" + stockId + "' THEN SUM(qty)  ELSE 0 END AS impqty,CASE WHEN exp_id = '" + stockId + "' AND trans_code <> '01' THEN SUM(qty)  ELSE 0 END AS expqty, CASE WHEN exp_id = '" + stockId + "' AND trans_code = '01' THEN SUM(qty)  ELSE 0 END AS rtqty FROM  tblTransaction WHERE Status = 1\r\n                GROUP BY imp_id, exp_id, trans_code, goods_id) AS tr\r\n                GROUP BY tr.goods_id) AS inf\r\n                INNER JOIN (SELECT * FROM tblStockInfo WHERE id = '" + stockId + "') AS stk ON stk.goods_id = inf.goods_id) AS lst INNER JOIN  tblGoods AS gs ON lst.goods_id = gs.goods_id\r\n                INNER JOIN  tblPrice AS pr ON gs.goods_id = pr.goods_id\r\n                WHERE lst.end_qty - lastqty <> 0";
 				da = new OleDbDataAdapter(sSql, oConn);
 				using (DataTable dataTable = new DataTable())
 				{
 					da.Fill(dataTable);
 					foreach (DataRow dataRow in dataTable.Rows)
 					{
-						string text2 = dataRow["goods_id"].ToString();
-						correct_merc_qty(text2);
+						string goodsId = dataRow["goods_id"].ToString();
+						correct_merc_qty(goodsId);
 					}
 				}
 				// Inflows are valued at amount - surplus. Sales and code 01 rows also subtract
 				// discount. A difference counts only when its rounded absolute value exceeds 1000,
 				// so 999.6 (which rounds to 1000) is ignored.
-				sSql = "SELECT lst.goods_id,gs.barcode,gs.full_name ,pr.rtprice , \r\n                end_amt , lastamt , end_amt - lastamt\r\n                FROM (SELECT inf.goods_id, inf.end_amt, stk.begin_amt + stk.imp_amt - stk.exp_amt AS lastamt\r\n                FROM (SELECT goods_id, SUM(impamt) - SUM(expamt) - SUM(saleamt) + SUM(rtamt)  AS end_amt FROM(SELECT goods_id, \r\n                CASE WHEN imp_id = '" + text + "' THEN SUM(amount - surplus)  ELSE 0 END AS impamt, CASE WHEN exp_id = '" + text + "' AND (trans_code <> '01' AND trans_code <> '00' AND trans_code <> '11') THEN SUM(amount - surplus)  ELSE 0 END AS expamt,CASE WHEN exp_id = '" + text + "' AND trans_code = '01' THEN SUM(amount - surplus - discount)  ELSE 0 END AS rtamt,CASE WHEN exp_id = '" + text + "' AND (trans_code = '00' OR trans_code = '11') THEN SUM(amount - surplus - discount)  ELSE 0 END AS saleamt FROM tblTransaction WHERE Status = 1 \r\n                GROUP BY imp_id, exp_id, trans_code, goods_id) AS tr\r\n                GROUP BY tr.goods_id) AS inf\r\n                INNER JOIN (SELECT * FROM tblStockInfo WHERE id = '" + text + "') AS stk ON stk.goods_id = inf.goods_id) AS lst INNER JOIN  tblGoods AS gs ON lst.goods_id = gs.goods_id INNER JOIN  tblPrice AS pr ON gs.goods_id = pr.goods_id\r\n                WHERE lst.end_amt - lastamt <> 0 AND ROUND(ABS(lst.end_amt - lastamt), 0) > 1000";
+				sSql = "SELECT lst.goods_id,gs.barcode,gs.full_name ,pr.rtprice , \r\n                end_amt , lastamt , end_amt - lastamt\r\n                FROM (SELECT inf.goods_id, inf.end_amt, stk.begin_amt + stk.imp_amt - stk.exp_amt AS lastamt\r\n                FROM (SELECT goods_id, SUM(impamt) - SUM(expamt) - SUM(saleamt) + SUM(rtamt)  AS end_amt FROM(SELECT goods_id, \r\n                CASE WHEN imp_id = '" + stockId + "' THEN SUM(amount - surplus)  ELSE 0 END AS impamt, CASE WHEN exp_id = '" + stockId + "' AND (trans_code <> '01' AND trans_code <> '00' AND trans_code <> '11') THEN SUM(amount - surplus)  ELSE 0 END AS expamt,CASE WHEN exp_id = '" + stockId + "' AND trans_code = '01' THEN SUM(amount - surplus - discount)  ELSE 0 END AS rtamt,CASE WHEN exp_id = '" + stockId + "' AND (trans_code = '00' OR trans_code = '11') THEN SUM(amount - surplus - discount)  ELSE 0 END AS saleamt FROM tblTransaction WHERE Status = 1 \r\n                GROUP BY imp_id, exp_id, trans_code, goods_id) AS tr\r\n                GROUP BY tr.goods_id) AS inf\r\n                INNER JOIN (SELECT * FROM tblStockInfo WHERE id = '" + stockId + "') AS stk ON stk.goods_id = inf.goods_id) AS lst INNER JOIN  tblGoods AS gs ON lst.goods_id = gs.goods_id INNER JOIN  tblPrice AS pr ON gs.goods_id = pr.goods_id\r\n                WHERE lst.end_amt - lastamt <> 0 AND ROUND(ABS(lst.end_amt - lastamt), 0) > 1000";
 				da = new OleDbDataAdapter(sSql, oConn);
 				using (DataTable dataTable2 = new DataTable())
 				{
 					da.Fill(dataTable2);
 					foreach (DataRow dataRow2 in dataTable2.Rows)
 					{
-						string text3 = dataRow2["goods_id"].ToString();
+						string goodsId = dataRow2["goods_id"].ToString();
 						// This replay rewrites the item's stock rows in every store and its
 						// transaction amounts, not only for this stock id.
-						correct_merc_averimppr(text3);
+						correct_merc_averimppr(goodsId);
 					}
 				}
 			}
