@@ -57,7 +57,6 @@ namespace miriTia
 					text = text + dataRow[0].ToString().Trim() + "/";
 				}
 			}
-			string text2 = "tblStockInfo";
 			// This removes the item's stock rows so the replay below starts from no stored
 			// quantities or amounts for it.
 			cSystemLib.sQlExec("DELETE FROM tblStockInfo WHERE goods_id = '" + sqlQuote(_mercid) + "'");
@@ -71,124 +70,124 @@ namespace miriTia
 				da.Fill(dataTable2);
 				foreach (DataRow dataRow2 in dataTable2.Rows)
 				{
-					string text3 = dataRow2["trans_num"].ToString().Trim();
-					string text4 = dataRow2["invoice"].ToString().Trim();
-					string text5 = dataRow2["ref"].ToString().Trim();
-					string text6 = dataRow2["trans_code"].ToString().Trim();
-					string text7 = dataRow2["goods_id"].ToString().Trim();
-					waitDialogForm.Caption = "Mã " + text7 + " ngày " + string.Format("{0:dd/MM/yyyy}", dataRow2["tran_date"]);
-					string text8 = dataRow2["exp_id"].ToString().Trim();
-					string text9 = dataRow2["imp_id"].ToString().Trim();
-					double num = cSystemLib.ObjCdbl(dataRow2["qty"]);
-					double num2 = cSystemLib.ObjCdbl(dataRow2["amount"]);
-					double num3 = cSystemLib.ObjCdbl(dataRow2["vat_amt"]);
-					double num4 = cSystemLib.ObjCdbl(dataRow2["discount"]);
-					double num5 = cSystemLib.ObjCdbl(dataRow2["disc_pc"]);
-					if (text6 == "13")
+					string transNum = dataRow2["trans_num"].ToString().Trim();
+					string invoice = dataRow2["invoice"].ToString().Trim();
+					string reference = dataRow2["ref"].ToString().Trim();
+					string transCode = dataRow2["trans_code"].ToString().Trim();
+					string goodsId = dataRow2["goods_id"].ToString().Trim();
+					waitDialogForm.Caption = "Mã " + goodsId + " ngày " + string.Format("{0:dd/MM/yyyy}", dataRow2["tran_date"]);
+					string expId = dataRow2["exp_id"].ToString().Trim();
+					string impId = dataRow2["imp_id"].ToString().Trim();
+					double qty = cSystemLib.ObjCdbl(dataRow2["qty"]);
+					double amount = cSystemLib.ObjCdbl(dataRow2["amount"]);
+					double vatAmt = cSystemLib.ObjCdbl(dataRow2["vat_amt"]);
+					double discount = cSystemLib.ObjCdbl(dataRow2["discount"]);
+					double discPc = cSystemLib.ObjCdbl(dataRow2["disc_pc"]);
+					if (transCode == "13")
 					{
-						cStockLib.update_stock_info(isImp: true, text9, text7, num2, num, dataRow2["tran_date"]);
-						if (cSystemLib.isExists("tblPrice", "goods_id", text7))
+						cStockLib.update_stock_info(isImp: true, impId, goodsId, amount, qty, dataRow2["tran_date"]);
+						if (cSystemLib.isExists("tblPrice", "goods_id", goodsId))
 						{
 							// The last import price is per unit, for example 1200 / 10 = 120.
-							double num6 = num2 / num;
-							sSql = "update tblPrice set lastimppr = ?,lastdisc = ? where goods_id = '" + sqlQuote(text7) + "'";
-							cSystemLib.sQlExec(sSql, num6, num5);
+							double num6 = amount / qty;
+							sSql = "update tblPrice set lastimppr = ?,lastdisc = ? where goods_id = '" + sqlQuote(goodsId) + "'";
+							cSystemLib.sQlExec(sSql, num6, discPc);
 						}
-						sSql = "update tblGoods set supp_id = '" + sqlQuote(text8) + "' where goods_id = '" + sqlQuote(text7) + "'";
+						sSql = "update tblGoods set supp_id = '" + sqlQuote(expId) + "' where goods_id = '" + sqlQuote(goodsId) + "'";
 						cSystemLib.sQlExec(sSql);
 					}
-					else if (text6 == "16")
+					else if (transCode == "16")
 					{
-						cStockLib.update_stock_info(isImp: true, text9, text7, num2, num, dataRow2["tran_date"]);
+						cStockLib.update_stock_info(isImp: true, impId, goodsId, amount, qty, dataRow2["tran_date"]);
 					}
-					else if (text6 == "30")
+					else if (transCode == "30")
 					{
-						cStockLib.update_stock_info(isImp: true, text9, text7, num2, num, dataRow2["tran_date"]);
+						cStockLib.update_stock_info(isImp: true, impId, goodsId, amount, qty, dataRow2["tran_date"]);
 						cSystemLib.sQlExec(sSql);
-						if (cSystemLib.isExists("tblPrice", "goods_id", text7))
+						if (cSystemLib.isExists("tblPrice", "goods_id", goodsId))
 						{
-							double num7 = num2 / num;
-							sSql = "update tblPrice set lastimppr = ?,lastdisc = ? where goods_id = '" + sqlQuote(text7) + "'";
-							cSystemLib.sQlExec(sSql, num7, num5);
+							double num7 = amount / qty;
+							sSql = "update tblPrice set lastimppr = ?,lastdisc = ? where goods_id = '" + sqlQuote(goodsId) + "'";
+							cSystemLib.sQlExec(sSql, num7, discPc);
 						}
-						sSql = "update tblGoods set supp_id = '" + sqlQuote(text8) + "' where goods_id = '" + sqlQuote(text7) + "'";
+						sSql = "update tblGoods set supp_id = '" + sqlQuote(expId) + "' where goods_id = '" + sqlQuote(goodsId) + "'";
 						cSystemLib.sQlExec(sSql);
 					}
-					else if (text6 == "11")
+					else if (transCode == "11")
 					{
 						// The cost is read before this row's export is applied, so the sale is
 						// valued at the average held before it.
-						double num8 = averimppr(text8, text7, text2) * num;
+						double num8 = averimppr(expId, goodsId, "tblStockInfo") * qty;
 						// Surplus is the sale margin: amount - cost - discount.
-						sSql = "update tblTransaction set surplus = amount - ? -discount  where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+						sSql = "update tblTransaction set surplus = amount - ? -discount  where goods_id = '" + sqlQuote(goodsId) + "' and trans_num = '" + sqlQuote(transNum) + "'";
 						cSystemLib.sQlExec(sSql, num8);
-						cStockLib.update_stock_info(isImp: false, text8, text7, num8, num, dataRow2["tran_date"]);
+						cStockLib.update_stock_info(isImp: false, expId, goodsId, num8, qty, dataRow2["tran_date"]);
 					}
-					else if (text6 == "10")
+					else if (transCode == "10")
 					{
 						// The same cost value leaves the exp_id warehouse and enters the imp_id
 						// warehouse, so a move carries the source average.
-						double num9 = averimppr(text8, text7, text2) * num;
-						sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+						double num9 = averimppr(expId, goodsId, "tblStockInfo") * qty;
+						sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(goodsId) + "' and trans_num = '" + sqlQuote(transNum) + "'";
 						cSystemLib.sQlExec(sSql, num9);
-						cStockLib.update_stock_info(isImp: false, text8, text7, num9, num, dataRow2["tran_date"]);
-						cStockLib.update_stock_info(isImp: true, text9, text7, num9, num, dataRow2["tran_date"]);
+						cStockLib.update_stock_info(isImp: false, expId, goodsId, num9, qty, dataRow2["tran_date"]);
+						cStockLib.update_stock_info(isImp: true, impId, goodsId, num9, qty, dataRow2["tran_date"]);
 					}
-					else if (text6 == "50")
+					else if (transCode == "50")
 					{
 						// Either side may be empty. When both are set, the stored amount ends up
 						// as the exp_id value, because that update runs second.
-						if (!string.IsNullOrEmpty(text9))
+						if (!string.IsNullOrEmpty(impId))
 						{
-							double num10 = averimppr(text9, text7, text2) * num;
-							sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+							double num10 = averimppr(impId, goodsId, "tblStockInfo") * qty;
+							sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(goodsId) + "' and trans_num = '" + sqlQuote(transNum) + "'";
 							cSystemLib.sQlExec(sSql, num10);
-							cStockLib.update_stock_info(isImp: true, text9, text7, num10, num, dataRow2["tran_date"]);
+							cStockLib.update_stock_info(isImp: true, impId, goodsId, num10, qty, dataRow2["tran_date"]);
 						}
-						if (!string.IsNullOrEmpty(text8))
+						if (!string.IsNullOrEmpty(expId))
 						{
-							double num11 = averimppr(text8, text7, text2) * num;
-							sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+							double num11 = averimppr(expId, goodsId, "tblStockInfo") * qty;
+							sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(goodsId) + "' and trans_num = '" + sqlQuote(transNum) + "'";
 							cSystemLib.sQlExec(sSql, num11);
-							cStockLib.update_stock_info(isImp: false, text8, text7, num11, num, dataRow2["tran_date"]);
+							cStockLib.update_stock_info(isImp: false, expId, goodsId, num11, qty, dataRow2["tran_date"]);
 						}
 					}
-					else if (text6 == "51")
+					else if (transCode == "51")
 					{
-						double num12 = averimppr(text9, text7, text2) * num;
-						sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+						double num12 = averimppr(impId, goodsId, "tblStockInfo") * qty;
+						sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(goodsId) + "' and trans_num = '" + sqlQuote(transNum) + "'";
 						cSystemLib.sQlExec(sSql, num12);
-						cStockLib.update_stock_info(isImp: true, text9, text7, num12, num, dataRow2["tran_date"]);
+						cStockLib.update_stock_info(isImp: true, impId, goodsId, num12, qty, dataRow2["tran_date"]);
 					}
-					else if (text6 == "52")
+					else if (transCode == "52")
 					{
-						double num13 = averimppr(text8, text7, text2) * num;
-						sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+						double num13 = averimppr(expId, goodsId, "tblStockInfo") * qty;
+						sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(goodsId) + "' and trans_num = '" + sqlQuote(transNum) + "'";
 						cSystemLib.sQlExec(sSql, num13);
-						cStockLib.update_stock_info(isImp: false, text8, text7, num13, num, dataRow2["tran_date"]);
+						cStockLib.update_stock_info(isImp: false, expId, goodsId, num13, qty, dataRow2["tran_date"]);
 					}
-					else if (text6 == "19")
+					else if (transCode == "19")
 					{
-						double num14 = averimppr(text8, text7, text2) * num;
-						sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+						double num14 = averimppr(expId, goodsId, "tblStockInfo") * qty;
+						sSql = "update tblTransaction set amount = ? where goods_id = '" + sqlQuote(goodsId) + "' and trans_num = '" + sqlQuote(transNum) + "'";
 						cSystemLib.sQlExec(sSql, num14);
-						cStockLib.update_stock_info(isImp: false, text8, text7, num14, num, dataRow2["tran_date"]);
+						cStockLib.update_stock_info(isImp: false, expId, goodsId, num14, qty, dataRow2["tran_date"]);
 					}
-					else if ("15,14".IndexOf(text6) >= 0 && !string.IsNullOrEmpty(text6))
+					else if ("15,14".IndexOf(transCode) >= 0 && !string.IsNullOrEmpty(transCode))
 					{
-						double num15 = averimppr(text8, text7, text2) * num;
+						double num15 = averimppr(expId, goodsId, "tblStockInfo") * qty;
 						// Only surplus is rewritten here. The stored amount stays as posted and
 						// the margin is amount - cost.
-						sSql = "update tblTransaction set surplus = ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
-						cSystemLib.sQlExec(sSql, num2 - num15);
-						cStockLib.update_stock_info(isImp: false, text8, text7, num15, num, dataRow2["tran_date"]);
+						sSql = "update tblTransaction set surplus = ? where goods_id = '" + sqlQuote(goodsId) + "' and trans_num = '" + sqlQuote(transNum) + "'";
+						cSystemLib.sQlExec(sSql, amount - num15);
+						cStockLib.update_stock_info(isImp: false, expId, goodsId, num15, qty, dataRow2["tran_date"]);
 					}
-					else if (text6 == "12")
+					else if (transCode == "12")
 					{
 						// Rows with no invoice are skipped and leave stock untouched.
-						if (!string.IsNullOrEmpty(text4))
+						if (!string.IsNullOrEmpty(invoice))
 						{
-							sSql = "select * from tblTransaction where trans_num = '" + sqlQuote(text4) + "' and goods_id = '" + sqlQuote(text7) + "' ";
+							sSql = "select * from tblTransaction where trans_num = '" + sqlQuote(invoice) + "' and goods_id = '" + sqlQuote(goodsId) + "' ";
 							da = new OleDbDataAdapter(sSql, oConn);
 							using (DataTable dataTable3 = new DataTable())
 							{
@@ -201,38 +200,38 @@ namespace miriTia
 									// surplus 80 and discount 20, a qty of 1 gives amount 100,
 									// surplus 20 and discount 5. The stock value added is then 75.
 									double num16 = cSystemLib.ObjCdbl(dataRow3["amount"]) / cSystemLib.ObjCdbl(dataRow3["qty"]);
-									double num17 = cSystemLib.ObjCdbl(dataRow3["surplus"]) / cSystemLib.ObjCdbl(dataRow3["qty"]) * num;
-									double num18 = num16 * num;
+									double num17 = cSystemLib.ObjCdbl(dataRow3["surplus"]) / cSystemLib.ObjCdbl(dataRow3["qty"]) * qty;
+									double num18 = num16 * qty;
 									double num19 = cSystemLib.ObjCdbl(dataRow3["disc_pc"]);
 									double num20 = cSystemLib.ObjCdbl(dataRow3["discount"]) / cSystemLib.ObjCdbl(dataRow3["qty"]);
-									num20 *= num;
-									string text10 = dataRow3["tax_code"].ToString().Trim();
-									sSql = "update tblTransaction set amount = ?, surplus = ?, disc_pc = ?, discount = ?, tax_code = '" + sqlQuote(text10) + "'  where trans_num = '" + sqlQuote(text3) + "' and goods_id = '" + sqlQuote(text7) + "' ";
+									num20 *= qty;
+									string taxCode = dataRow3["tax_code"].ToString().Trim();
+									sSql = "update tblTransaction set amount = ?, surplus = ?, disc_pc = ?, discount = ?, tax_code = '" + sqlQuote(taxCode) + "'  where trans_num = '" + sqlQuote(transNum) + "' and goods_id = '" + sqlQuote(goodsId) + "' ";
 									cSystemLib.sQlExec(sSql, num18, num17, num19, num20);
-									cStockLib.update_stock_info(isImp: true, text9, text7, num18 - num20 - num17, num, dataRow2["tran_date"]);
+									cStockLib.update_stock_info(isImp: true, impId, goodsId, num18 - num20 - num17, qty, dataRow2["tran_date"]);
 								}
 							}
 						}
 					}
-					else if (text6 == "00")
+					else if (transCode == "00")
 					{
-						double num21 = averimppr(text8, text7, text2) * num;
+						double num21 = averimppr(expId, goodsId, "tblStockInfo") * qty;
 						// Surplus is net sale value minus the average cost, for example (500 - 20)
 						// - 300 = 180.
-						sSql = "update tblTransaction set surplus = (amount - discount) - ? where goods_id = '" + sqlQuote(text7) + "' and trans_num = '" + sqlQuote(text3) + "'";
+						sSql = "update tblTransaction set surplus = (amount - discount) - ? where goods_id = '" + sqlQuote(goodsId) + "' and trans_num = '" + sqlQuote(transNum) + "'";
 						cSystemLib.sQlExec(sSql, num21);
-						cStockLib.update_stock_info(isImp: false, text8, text7, num21, num, dataRow2["tran_date"]);
+						cStockLib.update_stock_info(isImp: false, expId, goodsId, num21, qty, dataRow2["tran_date"]);
 					}
 					else
 					{
 						// Codes not handled above are skipped and change no stock.
-						if (!(text6 == "01"))
+						if (!(transCode == "01"))
 						{
 							continue;
 						}
-						if (!string.IsNullOrEmpty(text5))
+						if (!string.IsNullOrEmpty(reference))
 						{
-							sSql = "select * from tblTransaction where trans_num = '" + sqlQuote(text5) + "' and goods_id = '" + sqlQuote(text7) + "' ";
+							sSql = "select * from tblTransaction where trans_num = '" + sqlQuote(reference) + "' and goods_id = '" + sqlQuote(goodsId) + "' ";
 							da = new OleDbDataAdapter(sSql, oConn);
 							using (DataTable dataTable4 = new DataTable())
 							{
@@ -243,16 +242,16 @@ namespace miriTia
 									// Value returned to stock is the referenced row's (amount -
 									// surplus - discount) per unit times this qty. For example,
 									// (200 - 40 - 10) / 2 * 1 = 75.
-									double num22 = (cSystemLib.ObjCdbl(dataRow4["amount"]) - cSystemLib.ObjCdbl(dataRow4["surplus"]) - cSystemLib.ObjCdbl(dataRow4["discount"])) / cSystemLib.ObjCdbl(dataRow4["qty"]) * num;
-									double num23 = cSystemLib.ObjCdbl(dataRow4["amount"]) / cSystemLib.ObjCdbl(dataRow4["qty"]) * num;
-									double num24 = cSystemLib.ObjCdbl(dataRow4["surplus"]) / cSystemLib.ObjCdbl(dataRow4["qty"]) * num;
-									double num25 = cSystemLib.ObjCdbl(dataRow4["discount"]) / cSystemLib.ObjCdbl(dataRow4["qty"]) * num;
-									sSql = "update tblTransaction set surplus = ?, amount = ?, discount = ? where trans_num = '" + sqlQuote(text3) + "' and goods_id = '" + sqlQuote(text7) + "' ";
+									double num22 = (cSystemLib.ObjCdbl(dataRow4["amount"]) - cSystemLib.ObjCdbl(dataRow4["surplus"]) - cSystemLib.ObjCdbl(dataRow4["discount"])) / cSystemLib.ObjCdbl(dataRow4["qty"]) * qty;
+									double num23 = cSystemLib.ObjCdbl(dataRow4["amount"]) / cSystemLib.ObjCdbl(dataRow4["qty"]) * qty;
+									double num24 = cSystemLib.ObjCdbl(dataRow4["surplus"]) / cSystemLib.ObjCdbl(dataRow4["qty"]) * qty;
+									double num25 = cSystemLib.ObjCdbl(dataRow4["discount"]) / cSystemLib.ObjCdbl(dataRow4["qty"]) * qty;
+									sSql = "update tblTransaction set surplus = ?, amount = ?, discount = ? where trans_num = '" + sqlQuote(transNum) + "' and goods_id = '" + sqlQuote(goodsId) + "' ";
 									cSystemLib.sQlExec(sSql, num24, num23, num25);
 									// The import goes into exp_id, not imp_id. This matches the
 									// quantity and amount checks, which count code 01 under exp_id
 									// as an inflow.
-									cStockLib.update_stock_info(isImp: true, text8, text7, num22, num, dataRow2["tran_date"]);
+									cStockLib.update_stock_info(isImp: true, expId, goodsId, num22, qty, dataRow2["tran_date"]);
 								}
 							}
 						}
