@@ -62,11 +62,6 @@ namespace System.Data.OleDb
         {
             return Inner.ExecuteNonQuery();
         }
-
-        public object ExecuteScalar()
-        {
-            return Inner.ExecuteScalar();
-        }
     }
 
     public class OleDbDataAdapter
